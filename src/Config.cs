@@ -1,6 +1,5 @@
-using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json;
-using TELMEVEL.Model.DataModel;
+using static TELMEVEL.Model.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
