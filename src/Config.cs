@@ -404,6 +404,7 @@ namespace TELMEVEL
                 DataRow dr = tbl.NewRow();
                 dr["WAREHOUSENAME"] = "新增公司帳戶";
                 dr["WAREHOUSENO"] = "New";
+                tbl.Rows.Add(dr);
 
                 this.CloseConnection();
             }
