@@ -16,7 +16,7 @@ namespace System.Data.SqlServerCe
         public SqlCeException(string message, Exception inner) : base(message, inner) { }
     }
 
-    public sealed class SqlCeConnection : IDisposable
+    public sealed class SqlCeConnection
     {
         internal readonly SqliteConnection Inner;
         readonly string path;
@@ -53,8 +53,6 @@ namespace System.Data.SqlServerCe
         }
 
         public void Close() { Inner.Close(); }
-
-        public void Dispose() { Inner.Dispose(); }
     }
 
     public sealed class SqlCeParameterCollection
@@ -69,7 +67,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public sealed class SqlCeCommand : IDisposable
+    public sealed class SqlCeCommand
     {
         internal readonly SqliteCommand Inner;
 
@@ -98,11 +96,9 @@ namespace System.Data.SqlServerCe
                 throw new SqlCeException(ex.Message, ex);
             }
         }
-
-        public void Dispose() { Inner.Dispose(); }
     }
 
-    public sealed class SqlCeDataReader : IDisposable
+    public sealed class SqlCeDataReader
     {
         readonly SqliteDataReader inner;
 
@@ -113,11 +109,9 @@ namespace System.Data.SqlServerCe
         public object this[string name] { get { return inner[name]; } }
 
         public void Close() { inner.Close(); }
-
-        public void Dispose() { inner.Dispose(); }
     }
 
-    public sealed class SqlCeDataAdapter : IDisposable
+    public sealed class SqlCeDataAdapter
     {
         public SqlCeDataAdapter(string selectCommandText, SqlCeConnection selectConnection)
         {
@@ -131,8 +125,6 @@ namespace System.Data.SqlServerCe
             using (var adapter = new SqliteDataAdapter(SelectCommand.Inner))
                 return SqlCeCommand.Run(() => adapter.Fill(dataTable));
         }
-
-        public void Dispose() { SelectCommand.Dispose(); }
     }
 
     // GETDATE(): the local time now, in the text form SQLite compares and stores.
