@@ -52,7 +52,19 @@ namespace System.Data.SqlServerCe
             }
         }
 
+        // Close rolls back a transaction that was not committed.
         public void Close() { Inner.Close(); }
+
+        public SqlCeTransaction BeginTransaction() { return new SqlCeTransaction(Inner.BeginTransaction()); }
+    }
+
+    public sealed class SqlCeTransaction
+    {
+        internal readonly SqliteTransaction Inner;
+
+        internal SqlCeTransaction(SqliteTransaction inner) { Inner = inner; }
+
+        public void Commit() { SqlCeCommand.Run(() => { Inner.Commit(); return 0; }); }
     }
 
     public sealed class SqlCeParameterCollection
@@ -75,6 +87,12 @@ namespace System.Data.SqlServerCe
         {
             Inner = new SqliteCommand(commandText, connection.Inner);
             Parameters = new SqlCeParameterCollection(Inner.Parameters);
+        }
+
+        public SqlCeCommand(string commandText, SqlCeConnection connection, SqlCeTransaction transaction)
+            : this(commandText, connection)
+        {
+            Inner.Transaction = transaction.Inner;
         }
 
         public SqlCeParameterCollection Parameters { get; private set; }
@@ -104,9 +122,20 @@ namespace System.Data.SqlServerCe
 
         internal SqlCeDataReader(SqliteDataReader inner) { this.inner = inner; }
 
-        public bool Read() { return inner.Read(); }
+        bool onRow;
 
-        public object this[string name] { get { return inner[name]; } }
+        public bool Read() { return onRow = inner.Read(); }
+
+        // As in SQL Server Compact, a column can be read only while Read has a current row.
+        public object this[string name]
+        {
+            get
+            {
+                if (!onRow)
+                    throw new InvalidOperationException("No data exists for the row/column.");
+                return inner[name];
+            }
+        }
 
         public void Close() { inner.Close(); }
     }
