@@ -47,6 +47,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("設定裝置發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -60,7 +61,7 @@ namespace TELMEVEL.Model
             DateTime now = DateTime.Now;
             // Style 120 in CONVERT gives yyyy-mm-dd hh:mi:ss, and nvarchar(10) keeps only the
             // yyyy-mm-dd date part.
-            String sqlCmd = "UPDATE [PRODUCTSFILE] SET [PRICE1A]=@PRICE1E,[PRICE1B]=@PRICE1E,[PRICE1C]=@PRICE1E,[PRICE1D]=@PRICE1E,[PRICE1E]=@PRICE1E,[PRODUCTSNAMEOLD]=@PRODUCTSNAME,[PRODUCTSSEQOLD]=@PRODUCTSSEQ,[CHUANGERATE]=0,[ENTERPRISENO]=@ENTERPRISENO,[SAVECOUNT]=0,[WEIGHTSTYLE]=@WEIGHTSTYLE,[LENGTH]=0,[HEIGHT]=0,[NONSALE]=0,[UPDATENAME]=@UPDATENAME,[UPDATEDATE]=GETDATE(),[CATEGORY_NO]=@CATEGORY_NO,[TYPE_NO]='',[PRODUCTSNAME]=@PRODUCTSNAME,[PRICE1]=0,[PRODUCTSSEQ]=@PRODUCTSSEQ,[CHANGERATE]=1,[VIRTUAL]=0,[UNIT1]=@UNIT1,[UNIT2]=@UNIT1,[WAREHOUSENO]=@WAREHOUSENO,[SYSTEMNO]=@SYSTEMNO,[SALE_MESSAGE]=@SALE_MESSAGE,[NOTE]=@NOTE,[PreferentialStart]=CONVERT(nvarchar(10), @PreferentialStart, 120),[PreferentialEnd]=CONVERT(nvarchar(10), @PreferentialEnd, 120) WHERE [PRODUCTSSEQ]=@PRODUCTSSEQ; ";
+            String sqlCmd = "UPDATE [PRODUCTSFILE] SET [PRICE1A]=@PRICE1E,[PRICE1B]=@PRICE1E,[PRICE1C]=@PRICE1E,[PRICE1D]=@PRICE1E,[PRICE1E]=@PRICE1E,[PRODUCTSNAMEOLD]=@PRODUCTSNAME,[PRODUCTSSEQOLD]=@PRODUCTSSEQ,[CHUANGERATE]=0,[ENTERPRISENO]=@ENTERPRISENO,[SAVECOUNT]=0,[WEIGHTSTYLE]=@WEIGHTSTYLE,[LENGTH]=0,[HEIGHT]=0,[NONSALE]=0,[UPDATENAME]=@UPDATENAME,[UPDATEDATE]=GETDATE(),[CATEGORY_NO]=@CATEGORY_NO,[TYPE_NO]='',[PRODUCTSNAME]=@PRODUCTSNAME,[PRICE1]=0,[PRODUCTSSEQ]=@PRODUCTSSEQ,[CHANGERATE]=1,[VIRTUAL]=0,[UNIT1]=@UNIT1,[UNIT2]=@UNIT1,[WAREHOUSENO]=@WAREHOUSENO,[SYSTEMNO]=@SYSTEMNO,[SALE_MESSAGE]=@SALE_MESSAGE,[NOTE]=@NOTE,[PIC1]=@PIC1,[PIC2]=@PIC2,[PIC3]=@PIC3,[PIC4]=@PIC4,[PIC5]=@PIC5,[PreferentialStart]=CONVERT(nvarchar(10), @PreferentialStart, 120),[PreferentialEnd]=CONVERT(nvarchar(10), @PreferentialEnd, 120) WHERE [PRODUCTSSEQ]=@PRODUCTSSEQ AND [ENTERPRISENO]=@ENTERPRISENO AND [SYSTEMNO]=@SYSTEMNO AND [WAREHOUSENO]=@WAREHOUSENO; ";
             try
             {
                 if (DBcon.OpenConnection() == true)
@@ -78,10 +79,13 @@ namespace TELMEVEL.Model
                     AddParameter(cmd, "@SYSTEMNO", Config._systemno);
                     AddParameter(cmd, "@SALE_MESSAGE", SALE_MESSAGE);
                     AddParameter(cmd, "@NOTE", NOTE);
-                    // The dates are passed as strings formatted by the current culture, so the
-                    // CONVERT above has to parse that text.
-                    AddParameter(cmd, "@PreferentialStart", PreferentialStart.ToString());
-                    AddParameter(cmd, "@PreferentialEnd", PreferentialEnd.ToString());
+                    AddParameter(cmd, "@PIC1", PIC1);
+                    AddParameter(cmd, "@PIC2", PIC2);
+                    AddParameter(cmd, "@PIC3", PIC3);
+                    AddParameter(cmd, "@PIC4", PIC4);
+                    AddParameter(cmd, "@PIC5", PIC5);
+                    AddParameter(cmd, "@PreferentialStart", PreferentialStart);
+                    AddParameter(cmd, "@PreferentialEnd", PreferentialEnd);
                     cmd.ExecuteNonQuery();
 
                     DBcon.CloseConnection();
@@ -90,6 +94,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("編輯貨品發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -124,6 +129,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("新增分類發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -137,7 +143,7 @@ namespace TELMEVEL.Model
             DateTime now = DateTime.Now;
             // The old-name and old-sequence columns start as copies of the current name and
             // sequence, and UNIT2 copies UNIT1.
-            String sqlCmd = "INSERT INTO [PRODUCTSFILE] ([PRICE1A],[PRICE1B],[PRICE1C],[PRICE1D],[PRICE1E],[PRODUCTSNAMEOLD],[PRODUCTSSEQOLD],[CHUANGERATE],[ENTERPRISENO],[SAVECOUNT],[WEIGHTSTYLE],[LENGTH],[HEIGHT],[NONSALE],[UPDATENAME],[UPDATEDATE],[CATEGORY_NO],[TYPE_NO],[PRODUCTSNAME],[PRICE1],[PRODUCTSSEQ],[CHANGERATE],[VIRTUAL],[UNIT1],[WIDTH],[UNIT2],[WAREHOUSENO],[SYSTEMNO],[SALE_MESSAGE],[NOTE],[PIC1],[PIC2],[PIC3],[PIC4],[PIC5],[PreferentialStart],[PreferentialEnd]) VALUES (@PRICE1E, @PRICE1E, @PRICE1E, @PRICE1E, @PRICE1E, @PRODUCTSNAME, @PRODUCTSSEQ, 0,@ENTERPRISENO, 0, @WEIGHTSTYLE, 0, 0, 0,@UPDATENAME, GETDATE(), @CATEGORY_NO, '', @PRODUCTSNAME, 0, @PRODUCTSSEQ, 1, 0, @UNIT1, 0, @UNIT1,@WAREHOUSENO,@SYSTEMNO, @SALE_MESSAGE, @NOTE, @PIC1, @PIC2, @PIC3, @PIC4, @PIC5,GETDATE(),GETDATE()); ";
+            String sqlCmd = "INSERT INTO [PRODUCTSFILE] ([PRICE1A],[PRICE1B],[PRICE1C],[PRICE1D],[PRICE1E],[PRODUCTSNAMEOLD],[PRODUCTSSEQOLD],[CHUANGERATE],[ENTERPRISENO],[SAVECOUNT],[WEIGHTSTYLE],[LENGTH],[HEIGHT],[NONSALE],[UPDATENAME],[UPDATEDATE],[CATEGORY_NO],[TYPE_NO],[PRODUCTSNAME],[PRICE1],[PRODUCTSSEQ],[CHANGERATE],[VIRTUAL],[UNIT1],[WIDTH],[UNIT2],[WAREHOUSENO],[SYSTEMNO],[SALE_MESSAGE],[NOTE],[PIC1],[PIC2],[PIC3],[PIC4],[PIC5],[PreferentialStart],[PreferentialEnd]) VALUES (@PRICE1E, @PRICE1E, @PRICE1E, @PRICE1E, @PRICE1E, @PRODUCTSNAME, @PRODUCTSSEQ, 0,@ENTERPRISENO, 0, @WEIGHTSTYLE, 0, 0, 0,@UPDATENAME, GETDATE(), @CATEGORY_NO, '', @PRODUCTSNAME, 0, @PRODUCTSSEQ, 1, 0, @UNIT1, 0, @UNIT1,@WAREHOUSENO,@SYSTEMNO, @SALE_MESSAGE, @NOTE, @PIC1, @PIC2, @PIC3, @PIC4, @PIC5,CONVERT(nvarchar(10), @PreferentialStart, 120),CONVERT(nvarchar(10), @PreferentialEnd, 120)); ";
             try
             {
                 if (DBcon.OpenConnection() == true)
@@ -160,6 +166,8 @@ namespace TELMEVEL.Model
                     AddParameter(cmd, "@PIC3", PIC3);
                     AddParameter(cmd, "@PIC4", PIC4);
                     AddParameter(cmd, "@PIC5", PIC5);
+                    AddParameter(cmd, "@PreferentialStart", PreferentialStart);
+                    AddParameter(cmd, "@PreferentialEnd", PreferentialEnd);
                     cmd.ExecuteNonQuery();
                     DBcon.CloseConnection();
                 }
@@ -167,6 +175,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("新增貨品發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -207,6 +216,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("編輯貨品發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -227,23 +237,26 @@ namespace TELMEVEL.Model
                 AddParameter(cmd, "@PRODUCTSSEQ", SEQ);
                 SqlCeDataReader reader = cmd.ExecuteReader();
                 // Only the first row is read. With ORDER BY UPDATEDATE DESC, that is the most
-                // recently updated row for this sequence.
-                reader.Read();
-                data.PRODUCTSSEQ = reader["PRODUCTSSEQ"].ToString();
-                data.PRODUCTSNAME = reader["PRODUCTSNAME"].ToString();
-                data.UNIT1 = reader["UNIT1"].ToString();
-                data.WEIGHTSTYLE = reader["WEIGHTSTYLE"].ToString();
-                data.SALE_MESSAGE = reader["SALE_MESSAGE"].ToString();
-                data.NOTE = reader["NOTE"].ToString();
-                data.PRICE1E = Convert.ToDouble(reader["PRICE1E"]);
-                data.PIC1 = reader["PIC1"].ToString();
-                data.PIC2 = reader["PIC2"].ToString();
-                data.PIC3 = reader["PIC3"].ToString();
-                data.PIC4 = reader["PIC4"].ToString();
-                data.PIC5 = reader["PIC5"].ToString();
-                data.CATEGORY_NO = reader["CATEGORY_NO"].ToString();
-                data.PreferentialStart = reader["PreferentialStart"].ToString();
-                data.PreferentialEnd = reader["PreferentialEnd"].ToString();
+                // recently updated row for this sequence; with no row, data stays empty.
+                if (reader.Read())
+                {
+                    data.PRODUCTSSEQ = reader["PRODUCTSSEQ"].ToString();
+                    data.PRODUCTSNAME = reader["PRODUCTSNAME"].ToString();
+                    data.UNIT1 = reader["UNIT1"].ToString();
+                    data.WEIGHTSTYLE = reader["WEIGHTSTYLE"].ToString();
+                    data.SALE_MESSAGE = reader["SALE_MESSAGE"].ToString();
+                    data.NOTE = reader["NOTE"].ToString();
+                    data.PRICE1E = Convert.ToDouble(reader["PRICE1E"]);
+                    data.PIC1 = reader["PIC1"].ToString();
+                    data.PIC2 = reader["PIC2"].ToString();
+                    data.PIC3 = reader["PIC3"].ToString();
+                    data.PIC4 = reader["PIC4"].ToString();
+                    data.PIC5 = reader["PIC5"].ToString();
+                    data.CATEGORY_NO = reader["CATEGORY_NO"].ToString();
+                    data.PreferentialStart = reader["PreferentialStart"].ToString();
+                    data.PreferentialEnd = reader["PreferentialEnd"].ToString();
+                }
+                reader.Close();
                 DBcon.CloseConnection();
             }
             return data;
@@ -290,6 +303,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("新增客戶發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -332,6 +346,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("編輯客戶發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -351,25 +366,28 @@ namespace TELMEVEL.Model
                 AddParameter(cmd, "@WAREHOUSENO", Config._WAREHOUSENO);
                 AddParameter(cmd, "@CSMNO", SEQ);
                 SqlCeDataReader reader = cmd.ExecuteReader();
-                reader.Read();
-                data.CSMNAME = reader["CSMNAME"].ToString();
-                data.CSMSHORT = reader["CSMSHORT"].ToString();
-                data.VATNO = reader["VATNO"].ToString();
-                data.CONTACTADD = reader["CONTACTADD"].ToString();
-                data.CONTACTTEL = reader["CONTACTTEL"].ToString();
-                data.FAX = reader["FAX"].ToString();
-                data.EMAILADD = reader["EMAILADD"].ToString();
-                data.WEBADDRESS = reader["WEBADDRESS"].ToString();
-                data.CONTACT = reader["CONTACT"].ToString();
-                data.CONTACTLABEL = reader["CONTACTLABEL"].ToString();
-                data.CONTACTPEX = reader["CONTACTPEX"].ToString();
-                data.DEPOSIT = reader["DEPOSIT"].ToString();
-                data.EXTRACTPW = reader["EXTRACTPW"].ToString();
-                data.CSMTYPE = reader["CSMTYPE"].ToString();
-                data.ENTERPRISENO = reader["ENTERPRISENO"].ToString();
-                data.WAREHOUSENO = reader["WAREHOUSENO"].ToString();
-                data.SYSTEMNO = reader["SYSTEMNO"].ToString();
-                data.CSMNO = reader["CSMNO"].ToString();
+                if (reader.Read())
+                {
+                    data.CSMNAME = reader["CSMNAME"].ToString();
+                    data.CSMSHORT = reader["CSMSHORT"].ToString();
+                    data.VATNO = reader["VATNO"].ToString();
+                    data.CONTACTADD = reader["CONTACTADD"].ToString();
+                    data.CONTACTTEL = reader["CONTACTTEL"].ToString();
+                    data.FAX = reader["FAX"].ToString();
+                    data.EMAILADD = reader["EMAILADD"].ToString();
+                    data.WEBADDRESS = reader["WEBADDRESS"].ToString();
+                    data.CONTACT = reader["CONTACT"].ToString();
+                    data.CONTACTLABEL = reader["CONTACTLABEL"].ToString();
+                    data.CONTACTPEX = reader["CONTACTPEX"].ToString();
+                    data.DEPOSIT = reader["DEPOSIT"].ToString();
+                    data.EXTRACTPW = reader["EXTRACTPW"].ToString();
+                    data.CSMTYPE = reader["CSMTYPE"].ToString();
+                    data.ENTERPRISENO = reader["ENTERPRISENO"].ToString();
+                    data.WAREHOUSENO = reader["WAREHOUSENO"].ToString();
+                    data.SYSTEMNO = reader["SYSTEMNO"].ToString();
+                    data.CSMNO = reader["CSMNO"].ToString();
+                }
+                reader.Close();
                 DBcon.CloseConnection();
             }
             return data;
@@ -397,6 +415,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("商品上架發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -419,7 +438,8 @@ namespace TELMEVEL.Model
             {
                 if (DBcon.OpenConnection() == true)
                 {
-                    SqlCeCommand cmd = new SqlCeCommand(sqlCmd, DBcon.con);
+                    SqlCeTransaction tran = DBcon.con.BeginTransaction();
+                    SqlCeCommand cmd = new SqlCeCommand(sqlCmd, DBcon.con, tran);
                     AddParameter(cmd, "@PAYTYPE", PAYTYPE);
                     AddParameter(cmd, "@TOTALNONTEX", TOTALNONTEX);
                     AddParameter(cmd, "@ENTERPRISENO", Config._ENTERPRISENO);
@@ -445,7 +465,7 @@ namespace TELMEVEL.Model
                         double priceCount = Convert.ToDouble(price) * Convert.ToDouble(ItemCount[count]);
                         string sqlpidCmd = "INSERT INTO [SALESFILES_D] ([NONTAX],[ENTERPRISENO],[INTAXPRICE],[ORDERSEQ],[ORDERFOEMNO],[UNITPRICE],[PRODUCTSSEQ],[SALESMEMO],[TAXFEE],[SALESSEQ],[WEIGHT],[SALESFORMNO],[SALESQTY],[WAREHOUSENO],[PRODUCTSNAME],[UNIT1]) VALUES (@NONTAX, @ENTERPRISENO, @INTAXPRICE,'', '',@UNITPRICE,'','',@TAXFEE, @SALESSEQ, 0, @SALESFORMNO, @SALESQTY, @WAREHOUSENO,@PRODUCTSNAME,@UNIT1); ";
                         Console.WriteLine(sqlpidCmd);
-                        SqlCeCommand pidCmd = new SqlCeCommand(sqlpidCmd, DBcon.con);
+                        SqlCeCommand pidCmd = new SqlCeCommand(sqlpidCmd, DBcon.con, tran);
                         AddParameter(pidCmd, "@NONTAX", priceCount);
                         AddParameter(pidCmd, "@ENTERPRISENO", Config._ENTERPRISENO);
                         AddParameter(pidCmd, "@INTAXPRICE", priceCount * 1.05);
@@ -457,17 +477,19 @@ namespace TELMEVEL.Model
                         AddParameter(pidCmd, "@WAREHOUSENO", Config._WAREHOUSENO);
                         AddParameter(pidCmd, "@PRODUCTSNAME", ItemName[count].ToString());
                         AddParameter(pidCmd, "@UNIT1", ItemWord[count].ToString());
-                        // Each line is its own statement without a transaction. If an exception
-                        // occurs partway through, the rows already inserted remain.
+                        // The header and the lines share one transaction. If an exception occurs
+                        // partway through, the catch closes the connection and that rolls them back.
                         pidCmd.ExecuteNonQuery();
                         count++;
                     }
+                    tran.Commit();
                     DBcon.CloseConnection();
                 }
                 stats = 1;
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("新增銷貨發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -490,6 +512,7 @@ namespace TELMEVEL.Model
                 // PadLeft never truncates, so from 99999 existing rows the suffix becomes six
                 // digits, "100000".
                 SN = maxno.PadLeft(5,'0');
+                reader.Close();
                 DBcon.CloseConnection();
             }
             // Returns "" when the connection does not open.
@@ -547,6 +570,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("設定列印發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }
@@ -563,8 +587,9 @@ namespace TELMEVEL.Model
                 SqlCeCommand cmd = new SqlCeCommand(sqlCmds, DBcon.con);
                 AddParameter(cmd, "@PrintFormat", Format);
                 SqlCeDataReader reader = cmd.ExecuteReader();
-                reader.Read();
-                PrinerName = reader["PrinterName"].ToString().Trim();
+                if (reader.Read())
+                    PrinerName = reader["PrinterName"].ToString().Trim();
+                reader.Close();
                 DBcon.CloseConnection();
             }
             return PrinerName;
@@ -594,6 +619,7 @@ namespace TELMEVEL.Model
                     {
                         Status = 1;
                     }
+                    reader.Close();
                 }
                 DBcon.CloseConnection();
             }
@@ -628,6 +654,7 @@ namespace TELMEVEL.Model
             }
             catch (Exception ex)
             {
+                DBcon.CloseConnection();
                 MessageBox.Show("代收支新增發生錯誤!!");
                 Console.WriteLine(ex.Message);
             }

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -35,6 +37,31 @@ namespace TELMEVEL.Tests
             config.InsertWebPOSUSER("E001", Future, "Amy", "2026-01-01", "2026-01-01", "A01", 0, "pw", "amy", "0912", "1", "1", "");
             config.InsertWebWAREHOUSE("E001", "Shop", "A01");
             Assert.True(config.LocalLogin("amy", "pw") > 0);
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; gives how many it showed.</summary>
+        protected static int Answering(Action action)
+        {
+            int shown = 0;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown++;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
         }
 
         protected DataTable Query(string sql)

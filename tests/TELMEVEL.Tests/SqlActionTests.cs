@@ -19,11 +19,14 @@ namespace TELMEVEL.Tests
         [Fact]
         public void ProductsAreAddedUpdatedEditedAndMarkedForTheWeb()
         {
-            Assert.Equal(1, sql.AddPRODUCTFILE("P001", "Tea", "A1", 30, "cup", "0", "hot", "note", "p1.png", null, null, null, null, DateTime.Now, DateTime.Now));
+            DateTime start = new DateTime(2027, 3, 1, 9, 30, 0), end = new DateTime(2027, 3, 31, 18, 0, 0);
+            Assert.Equal(1, sql.AddPRODUCTFILE("P001", "Tea", "A1", 30, "cup", "0", "hot", "note", "p1.png", null, null, null, null, start, end));
             var product = sql.productDataLoad("P001");
             Assert.Equal("Tea", product.PRODUCTSNAME);
             Assert.Equal(30, product.PRICE1E);
             Assert.Equal("p1.png", product.PIC1);
+            Assert.Equal("2027-03-01", product.PreferentialStart);
+            Assert.Equal("2027-03-31", product.PreferentialEnd);
 
             Assert.Equal(1, sql.UpdatePRODUCTFILE("P001", "Green Tea", "A2", 35, "cup", "0", "hot", "note", "p2.png", "", "", "", ""));
             product = sql.productDataLoad("P001");
@@ -31,15 +34,25 @@ namespace TELMEVEL.Tests
             Assert.Equal(35, product.PRICE1E);
             Assert.Equal("A2", product.CATEGORY_NO);
 
-            DateTime start = new DateTime(2027, 3, 1, 9, 30, 0), end = new DateTime(2027, 3, 31, 18, 0, 0);
-            Assert.Equal(1, sql.EditPRODUCTFILE("P001", "Milk Tea", "A2", 40, "cup", "0", "", "", "", "", "", "", "", start, end));
+            Query("INSERT INTO [PRODUCTSFILE] ([PRODUCTSSEQ],[PRODUCTSNAME],[ENTERPRISENO],[WAREHOUSENO],[SYSTEMNO]) VALUES ('P001','Other','E001','B01','ST0004')");
+            Assert.Equal(1, sql.EditPRODUCTFILE("P001", "Milk Tea", "A2", 40, "cup", "0", "", "", "m1.png", "m2.png", "", "", "", start.AddMonths(1), end.AddMonths(1)));
             product = sql.productDataLoad("P001");
             Assert.Equal("Milk Tea", product.PRODUCTSNAME);
-            Assert.Equal(start.ToString().Substring(0, 10), product.PreferentialStart);
-            Assert.Equal(end.ToString().Substring(0, 10), product.PreferentialEnd);
+            Assert.Equal("m2.png", product.PIC2);
+            Assert.Equal("2027-04-01", product.PreferentialStart);
+            Assert.Equal("2027-04-30", product.PreferentialEnd);
+            Assert.Equal("Other", Query("SELECT [PRODUCTSNAME] FROM [PRODUCTSFILE] WHERE [WAREHOUSENO]='B01'").Rows[0][0]);
 
             Assert.Equal(1, sql.UpdatePRODUCTFILEIsUploadWeb("P001"));
-            Assert.Equal(true, Query("SELECT [IsUploadWeb] FROM [PRODUCTSFILE]").Rows[0][0]);
+            Assert.Equal(true, Query("SELECT [IsUploadWeb] FROM [PRODUCTSFILE] WHERE [WAREHOUSENO]='A01'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void LoadsOfMissingRowsGiveEmptyValues()
+        {
+            Assert.Null(sql.productDataLoad("P404").PRODUCTSNAME);
+            Assert.Null(sql.customerDataLoad("404").CSMNAME);
+            Assert.Equal("", sql.PrinerName("A5"));
         }
 
         [Fact]
@@ -90,6 +103,20 @@ namespace TELMEVEL.Tests
             Assert.Equal(2.5, (double)lines.Rows[0]["TAXFEE"], 6);
             Assert.Equal("Cake", lines.Rows[1]["PRODUCTSNAME"]);
             Assert.Equal(30, (double)lines.Rows[1]["NONTAX"], 6);
+        }
+
+        [Fact]
+        public void SaleWithABadLineStoresNothingAndTheNextSaleGoesThrough()
+        {
+            int stats = 1;
+            Assert.Equal(1, Answering(() => stats = sql.Add_SALELIFES(100, "INV1", new List<string> { "Tea", "Cake" },
+                new List<string> { "12.5", "30" }, new List<string> { "cup", "pc" }, new List<string> { "4", "one" }, "cash")));
+            Assert.Equal(0, stats);
+            Assert.Empty(Query("SELECT * FROM [SALESFILES_H]").Rows);
+            Assert.Empty(Query("SELECT * FROM [SALESFILES_D]").Rows);
+
+            Assert.Equal(1, Sell());
+            Assert.Equal(2, Query("SELECT * FROM [SALESFILES_D]").Rows.Count);
         }
 
         [Fact]
