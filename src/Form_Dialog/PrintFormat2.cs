@@ -96,11 +96,11 @@ namespace TELMEVEL.Form_Dialog
         private void button3_Click(object sender, EventArgs e)
         {
            
-            // All three boxes need a selection here. With no installed printers, or a default
-            // printer not in the list, SelectedItem is null.
-            string A5 = A5_Print.SelectedItem.ToString();
-            string A4 = A4_Print.SelectedItem.ToString();
-            string hot = Hot_Print.SelectedItem.ToString();
+            // With no installed printers, or a default printer not in the list, SelectedItem is
+            // null, and Add_Printer stores that format's printer name as "".
+            string A5 = A5_Print.SelectedItem?.ToString();
+            string A4 = A4_Print.SelectedItem?.ToString();
+            string hot = Hot_Print.SelectedItem?.ToString();
             SQL_Action SQL = new SQL_Action();
             // The arguments go in A5, A4, thermal order.
             SQL.Add_Printer(A5, A4,hot);

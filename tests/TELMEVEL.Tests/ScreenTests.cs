@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELMEVEL.Tests
 {
-    public class ScreenTests
+    public class ScreenTests : DatabaseTest
     {
         [Fact]
         public void RightMenuLeadsToDeviceMenuAndPrinterSettingsBackToIt()
@@ -32,6 +32,19 @@ namespace TELMEVEL.Tests
 
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
+        }
+
+        [Fact]
+        public void ConfirmWithNoPrinterChosenStoresEmptyNames()
+        {
+            PrintFormat2 print = new PrintFormat2();
+            print.Show();
+            foreach (string name in new[] { "A5_Print", "A4_Print", "Hot_Print" })
+                ((ComboBox)print.Controls.Find(name, true)[0]).SelectedIndex = -1;
+
+            Assert.Equal(1, Answering(() => Click(print, "確 認")));
+            Assert.Equal(3, Query("SELECT * FROM [PrintFormat] WHERE [PrinterName]=''").Rows.Count);
+            print.Dispose();
         }
 
         static T Find<T>(Control parent) where T : Control
