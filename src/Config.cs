@@ -207,7 +207,7 @@ namespace TELMEVEL
         public void RegistWAREHOUSE(string ENTERPRISENO, string WAREHOUSENO, string WAREHOUSENAME, string ADDR1, string CONTACT, string CTEL, string VATNO, string EXPIRYDATE)
         {
             string query = "INSERT INTO [WAREHOUSE] ([ENTERPRISENO],[WAREHOUSENO],[WAREHOUSENAME],[ADDR1],[POSTALCODE],[DEVICE1],[DEVICE2],[DEVICE3],[DEVICE4],[DESCIP],[CONTACT],[CTEL],[FORM_FORMAT],[SYSTEMNO],[VATNO],[CreateDate],[ModifyDate],[EXPIRYDATE])" +
-                " VALUES (@ENTERPRISENO,@WAREHOUSENO,@WAREHOUSENAME,@ADDR1,'','0','0','0','0','',@CONTACT,@CTEL,'A4',@SYSTEMNO,@VATNO,@EXPIRYDATE,@EXPIRYDATE,@EXPIRYDATE);";
+                " VALUES (@ENTERPRISENO,@WAREHOUSENO,@WAREHOUSENAME,@ADDR1,'','0','0','0','0','',@CONTACT,@CTEL,'A4',@SYSTEMNO,@VATNO,GETDATE(),GETDATE(),@EXPIRYDATE);";
             if (this.OpenConnection())
             {
                 SqlCeCommand cmd = new SqlCeCommand(query, con);
