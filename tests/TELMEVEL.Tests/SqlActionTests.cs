@@ -109,8 +109,7 @@ namespace TELMEVEL.Tests
         public void SaleWithABadLineStoresNothingAndTheNextSaleGoesThrough()
         {
             int stats = 1;
-            Assert.Equal(1, Answering(() => stats = sql.Add_SALELIFES(100, "INV1", new List<string> { "Tea", "Cake" },
-                new List<string> { "12.5", "30" }, new List<string> { "cup", "pc" }, new List<string> { "4", "one" }, "cash")));
+            Assert.Equal(1, Answering(() => stats = Sell("one")));
             Assert.Equal(0, stats);
             Assert.Empty(Query("SELECT * FROM [SALESFILES_H]").Rows);
             Assert.Empty(Query("SELECT * FROM [SALESFILES_D]").Rows);
@@ -154,10 +153,10 @@ namespace TELMEVEL.Tests
             return Query("SELECT [CSMNO] FROM [CSMFILE]").Rows[0][0].ToString();
         }
 
-        int Sell()
+        int Sell(string cakeCount = "1")
         {
             return sql.Add_SALELIFES(100, "INV1", new List<string> { "Tea", "Cake" }, new List<string> { "12.5", "30" },
-                new List<string> { "cup", "pc" }, new List<string> { "4", "1" }, "cash");
+                new List<string> { "cup", "pc" }, new List<string> { "4", cakeCount }, "cash");
         }
     }
 }
