@@ -25,7 +25,6 @@ namespace TELMEVEL.Model
             // Returns 1 when no exception reaches the catch block, and 0 after an exception once
             // the error box has been shown.
             int stats = 0;
-            DateTime now = DateTime.Now;
             String sqlCmd = "UPDATE [WAREHOUSE] SET [DESCIP]=@DESCIP,[DEVICE1]=@DEVICE1,[DEVICE2]=@DEVICE2,[DEVICE3]=@DEVICE3,[DEVICE4]=@DEVICE4 WHERE ENTERPRISENO=@ENTERPRISENO AND WAREHOUSENO=@WAREHOUSENO AND [SYSTEMNO]=@SYSTEMNO; ";
             try
             {
@@ -58,7 +57,6 @@ namespace TELMEVEL.Model
         public int EditPRODUCTFILE(string PRODUCTSSEQ, string PRODUCTSNAME, string CATEGORY_NO_VALUE, int PRICE1E, string UNIT1, string WEIGHTSTYLE, string SALE_MESSAGE, string NOTE, string PIC1, string PIC2, string PIC3, string PIC4, string PIC5, DateTime PreferentialStart, DateTime PreferentialEnd)
         {
             int stats = 0;
-            DateTime now = DateTime.Now;
             // Style 120 in CONVERT gives yyyy-mm-dd hh:mi:ss, and nvarchar(10) keeps only the
             // yyyy-mm-dd date part.
             String sqlCmd = "UPDATE [PRODUCTSFILE] SET [PRICE1A]=@PRICE1E,[PRICE1B]=@PRICE1E,[PRICE1C]=@PRICE1E,[PRICE1D]=@PRICE1E,[PRICE1E]=@PRICE1E,[PRODUCTSNAMEOLD]=@PRODUCTSNAME,[PRODUCTSSEQOLD]=@PRODUCTSSEQ,[CHUANGERATE]=0,[ENTERPRISENO]=@ENTERPRISENO,[SAVECOUNT]=0,[WEIGHTSTYLE]=@WEIGHTSTYLE,[LENGTH]=0,[HEIGHT]=0,[NONSALE]=0,[UPDATENAME]=@UPDATENAME,[UPDATEDATE]=GETDATE(),[CATEGORY_NO]=@CATEGORY_NO,[TYPE_NO]='',[PRODUCTSNAME]=@PRODUCTSNAME,[PRICE1]=0,[PRODUCTSSEQ]=@PRODUCTSSEQ,[CHANGERATE]=1,[VIRTUAL]=0,[UNIT1]=@UNIT1,[UNIT2]=@UNIT1,[WAREHOUSENO]=@WAREHOUSENO,[SYSTEMNO]=@SYSTEMNO,[SALE_MESSAGE]=@SALE_MESSAGE,[NOTE]=@NOTE,[PIC1]=@PIC1,[PIC2]=@PIC2,[PIC3]=@PIC3,[PIC4]=@PIC4,[PIC5]=@PIC5,[PreferentialStart]=CONVERT(nvarchar(10), @PreferentialStart, 120),[PreferentialEnd]=CONVERT(nvarchar(10), @PreferentialEnd, 120) WHERE [PRODUCTSSEQ]=@PRODUCTSSEQ AND [ENTERPRISENO]=@ENTERPRISENO AND [SYSTEMNO]=@SYSTEMNO AND [WAREHOUSENO]=@WAREHOUSENO; ";
@@ -140,7 +138,6 @@ namespace TELMEVEL.Model
         public int AddPRODUCTFILE(string PRODUCTSSEQ, string PRODUCTSNAME, string CATEGORY_NO_VALUE, int PRICE1E, string UNIT1,string WEIGHTSTYLE, string SALE_MESSAGE, string NOTE,string PIC1,string PIC2,string PIC3,string PIC4,string PIC5, DateTime PreferentialStart,DateTime PreferentialEnd)
         {
             int stats = 0;
-            DateTime now = DateTime.Now;
             // The old-name and old-sequence columns start as copies of the current name and
             // sequence, and UNIT2 copies UNIT1.
             String sqlCmd = "INSERT INTO [PRODUCTSFILE] ([PRICE1A],[PRICE1B],[PRICE1C],[PRICE1D],[PRICE1E],[PRODUCTSNAMEOLD],[PRODUCTSSEQOLD],[CHUANGERATE],[ENTERPRISENO],[SAVECOUNT],[WEIGHTSTYLE],[LENGTH],[HEIGHT],[NONSALE],[UPDATENAME],[UPDATEDATE],[CATEGORY_NO],[TYPE_NO],[PRODUCTSNAME],[PRICE1],[PRODUCTSSEQ],[CHANGERATE],[VIRTUAL],[UNIT1],[WIDTH],[UNIT2],[WAREHOUSENO],[SYSTEMNO],[SALE_MESSAGE],[NOTE],[PIC1],[PIC2],[PIC3],[PIC4],[PIC5],[PreferentialStart],[PreferentialEnd]) VALUES (@PRICE1E, @PRICE1E, @PRICE1E, @PRICE1E, @PRICE1E, @PRODUCTSNAME, @PRODUCTSSEQ, 0,@ENTERPRISENO, 0, @WEIGHTSTYLE, 0, 0, 0,@UPDATENAME, GETDATE(), @CATEGORY_NO, '', @PRODUCTSNAME, 0, @PRODUCTSSEQ, 1, 0, @UNIT1, 0, @UNIT1,@WAREHOUSENO,@SYSTEMNO, @SALE_MESSAGE, @NOTE, @PIC1, @PIC2, @PIC3, @PIC4, @PIC5,CONVERT(nvarchar(10), @PreferentialStart, 120),CONVERT(nvarchar(10), @PreferentialEnd, 120)); ";
@@ -186,7 +183,6 @@ namespace TELMEVEL.Model
         public int UpdatePRODUCTFILE(string PRODUCTSSEQ, string PRODUCTSNAME, string CATEGORY_NO_VALUE, int PRICE1E, string UNIT1, string WEIGHTSTYLE, string SALE_MESSAGE, string NOTE, string PIC1, string PIC2, string PIC3, string PIC4, string PIC5)
         {
             int stats = 0;
-            DateTime now = DateTime.Now;
             String sqlCmd = "UPDATE [PRODUCTSFILE]  SET [PRICE1A] = @PRICE1E,[PRICE1B] = @PRICE1E,[PRICE1C] = @PRICE1E,[PRICE1D] = @PRICE1E,[PRICE1E] = @PRICE1E,[WEIGHTSTYLE] = @WEIGHTSTYLE,[UPDATEDATE] = GETDATE(),[CATEGORY_NO] = @CATEGORY_NO,[PRODUCTSNAME] = @PRODUCTSNAME,[PRICE1] = @PRICE1E,[UNIT1] = @UNIT1,[PIC1] = @PIC1,[SALE_MESSAGE] = @SALE_MESSAGE,[NOTE] = @NOTE,[PIC2] = @PIC2,[PIC3] = @PIC3,[PIC4] = @PIC4,[PIC5] = @PIC5 WHERE [ENTERPRISENO] =@ENTERPRISENO AND [SYSTEMNO] =@SYSTEMNO AND [WAREHOUSENO] =@WAREHOUSENO AND [PRODUCTSSEQ] =@PRODUCTSSEQ;";
             try
             {
@@ -266,7 +262,6 @@ namespace TELMEVEL.Model
         public int AddCustomer(string CSMNAME, string CSMSHORT, string VATNO, string CONTACTADD, string CONTACTTEL, string FAX, string EMAILADD, string WEBADDRESS, string CONTACT, string CONTACTLABEL, string CONTACTPEX,string DEPOSIT,string EXTRACTPW,string CSMTYPE, int DEPOSIT_STATUS)
         {
             int stats = 0;
-            DateTime now = DateTime.Now;    //取得當下時間
             //1970年
             int timestamp = Convert.ToInt32((DateTime.Now.AddHours(8) - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds);
             String sqlCmd = "INSERT INTO [CSMFILE] ([CSMNAME],[CSMSHORT],[VATNO],[CONTACTADD],[CONTACTTEL],[FAX],[EMAILADD],[WEBADDRESS],[CONTACT],[CONTACTLABEL],[CONTACTPEX],[DEPOSIT],[EXTRACTPW],[CSMTYPE],[ENTERPRISENO],[WAREHOUSENO],[SYSTEMNO],[CREATEDATE],[CSMNO],[DEPOSIT_STATUS]) VALUES (@CSMNAME,@CSMSHORT,@VATNO,@CONTACTADD,@CONTACTTEL,@FAX,@EMAILADD,@WEBADDRESS,@CONTACT,@CONTACTLABEL,@CONTACTPEX,@DEPOSIT,@EXTRACTPW,@CSMTYPE,@ENTERPRISENO,@WAREHOUSENO,@SYSTEMNO,GETDATE(),@CSMNO,@DEPOSIT_STATUS);";
@@ -397,7 +392,6 @@ namespace TELMEVEL.Model
         public int UpdatePRODUCTFILEIsUploadWeb(string PRODUCTSSEQ)
         {
             int stats = 0;
-            DateTime now = DateTime.Now;
             String sqlCmd = "UPDATE [PRODUCTSFILE]  SET [IsUploadWeb] = '1',[UPDATEDATE] = GETDATE() WHERE [ENTERPRISENO] =@ENTERPRISENO AND [SYSTEMNO] =@SYSTEMNO AND [WAREHOUSENO] =@WAREHOUSENO AND [PRODUCTSSEQ] =@PRODUCTSSEQ;";
             try
             {
@@ -426,9 +420,6 @@ namespace TELMEVEL.Model
         public int Add_SALELIFES(double TOTALNONTEX,string INVOICENO, List<string> ItemName, List<string> ItemPrice, List<string> ItemWord, List<string> ItemCount,string PAYTYPE)
         {
             int stats = 0;
-            DateTime now = DateTime.Now;    //取得當下時間
-            //1970年
-            int timestamp = Convert.ToInt32((DateTime.Now.AddHours(8) - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds);
 
             // The form number is "SA" + yyyyMMdd + a five-digit sequence. For example, if 41
             // header rows already exist, the suffix is "00042".
@@ -630,7 +621,6 @@ namespace TELMEVEL.Model
         public int AddInsteadPrice(string IpmType, string IpmDate, double Cash, string ChequeNumber, double ChequePrice, string Note, string CSMNO , string Phone)
         {
             int stats = 0;
-            DateTime now = DateTime.Now;    //取得當下時間
             string sqlCmd = "INSERT INTO [InsteadPrice] ([IpmType],[IpmDate],[Cash],[ChequeNumber],[ChequePrice],[Note],[CSMNO],[Phone],[CreateDate],[IsDel],[SYSTEMNO],[ENTERPRISENO],[WAREHOUSENO]) VALUES (@IpmType,GETDATE(),@Cash,@ChequeNumber,@ChequePrice,@Note,@CSMNO,@Phone,GETDATE(),0,@SYSTEMNO,@ENTERPRISENO,@WAREHOUSENO);";
             try
             {
