@@ -53,20 +53,20 @@ namespace TELMEVEL.Form_Dialog
             // label1 is the caption inside the A4 group, so it shows the default printer's name
             // instead of its designer text.
             label1.Text = DefaultPrinterName;
-            foreach (string i in PrinterSettings.InstalledPrinters)
+            foreach (string printer in PrinterSettings.InstalledPrinters)
             {
-                A5_Print.Items.Add(i);
+                A5_Print.Items.Add(printer);
                 
-                A4_Print.Items.Add(i);
-                Hot_Print.Items.Add(i);
+                A4_Print.Items.Add(printer);
+                Hot_Print.Items.Add(printer);
                 // Only the default printer is preselected, in all three boxes. If no installed
                 // printer matches it, the boxes stay unselected.
-                if (i == DefaultPrinterName)
-                    A5_Print.SelectedIndex = A5_Print.Items.IndexOf(i);
-                if (i == DefaultPrinterName)
-                    A4_Print.SelectedIndex = A4_Print.Items.IndexOf(i);
-                if (i == DefaultPrinterName)
-                    Hot_Print.SelectedIndex = Hot_Print.Items.IndexOf(i);
+                if (printer == DefaultPrinterName)
+                    A5_Print.SelectedIndex = A5_Print.Items.IndexOf(printer);
+                if (printer == DefaultPrinterName)
+                    A4_Print.SelectedIndex = A4_Print.Items.IndexOf(printer);
+                if (printer == DefaultPrinterName)
+                    Hot_Print.SelectedIndex = Hot_Print.Items.IndexOf(printer);
 
             }
         }

@@ -349,7 +349,7 @@ namespace TELMEVEL.Model
         }
 
         //客戶資訊
-        public DataModel.CustomerData customerDataLoad(string SEQ)
+        public DataModel.CustomerData customerDataLoad(string CSMNO)
         {
             DataModel.CustomerData data = new DataModel.CustomerData();
             string sqlCmds = "SELECT * FROM [CSMFILE] WHERE [SYSTEMNO]=@SYSTEMNO AND [ENTERPRISENO]=@ENTERPRISENO AND [WAREHOUSENO]=@WAREHOUSENO AND CSMNO=@CSMNO ORDER BY [CREATEDATE] DESC";
@@ -359,7 +359,7 @@ namespace TELMEVEL.Model
                 AddParameter(cmd, "@SYSTEMNO", Config._systemno);
                 AddParameter(cmd, "@ENTERPRISENO", Config._ENTERPRISENO);
                 AddParameter(cmd, "@WAREHOUSENO", Config._WAREHOUSENO);
-                AddParameter(cmd, "@CSMNO", SEQ);
+                AddParameter(cmd, "@CSMNO", CSMNO);
                 SqlCeDataReader reader = cmd.ExecuteReader();
                 if (reader.Read())
                 {
@@ -524,9 +524,9 @@ namespace TELMEVEL.Model
                     cmd.ExecuteNonQuery();
                     // The order here decides only the insert order. Each format is paired with its
                     // own argument in the switch.
-                    var stv = new[] { "A5", "A4","Hot" };
+                    var formats = new[] { "A5", "A4","Hot" };
                     var Pname = "";
-                    foreach (String s in stv)
+                    foreach (String s in formats)
                     {
                         switch (s)
                         {
